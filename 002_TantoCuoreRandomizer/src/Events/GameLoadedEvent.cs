@@ -1,0 +1,12 @@
+using Prism.Events;
+using TantoCuore.Models;
+
+namespace TantoCuoreRandomizer.Events
+{
+    /// <summary>
+    /// Prism pub-sub event whose payload is a built TantoCuoreGame.
+    /// </summary>
+    public class GameLoadedEvent : PubSubEvent<TantoCuoreGame>
+    {
+    }
+}

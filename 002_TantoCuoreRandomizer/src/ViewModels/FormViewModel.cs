@@ -1,0 +1,17 @@
+using Prism.Navigation;
+using Prism.Services;
+using TantoCuoreRandomizer.Views;
+
+namespace TantoCuoreRandomizer.ViewModels
+{
+    public class FormViewModel : ViewModelBase
+    {
+        /// <summary>
+        /// Navigation goes to the base class; the title here is fixed.
+        /// </summary>
+        public FormViewModel(INavigationService navigationService) : base(navigationService)
+        {
+            Title = "Tanto Cuore Randmoizer";
+        }
+    }
+}
