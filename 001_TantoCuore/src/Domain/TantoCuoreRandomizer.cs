@@ -152,8 +152,8 @@ namespace TantoCuore.Domain
             if (game.PrivateMaids)
             {
                 // Private maids from the chosen sets are not taken out of play; those that
-                // conflict with an exclusion are listed in PrivateMaidsRemoved. One maid matching
-                // several exclusions is added once for each exclusion it matches.
+                // conflict with an exclusion are listed in PrivateMaidsRemoved, each maid once
+                // however many exclusions she matches.
                 var privateMaidsChosen = repository.PrivateMaids.Where(m => Sets.Contains(m.Set)).ToList();
                 if (Settings.ExcludeEvents)
                 {
@@ -179,6 +179,7 @@ namespace TantoCuore.Domain
                 {
                     game.PrivateMaidsRemoved.AddRange(privateMaidsChosen.Where(pm => pm.RequireRelationship));
                 }
+                game.PrivateMaidsRemoved = game.PrivateMaidsRemoved.Distinct().ToList();
             }
 
         }
@@ -269,7 +270,8 @@ namespace TantoCuore.Domain
         private void SortBySet()
         {
             // Orders by the set's Order value, then by the maid's position within that set.
-            game.GeneralMaids = game.GeneralMaids.OrderBy(m => m.Set.Order).ThenBy(m => m.SetIndex).ToList();
+            // MISSING placeholders have no set and go last.
+            game.GeneralMaids = game.GeneralMaids.OrderBy(m => m.Set?.Order ?? int.MaxValue).ThenBy(m => m.SetIndex).ToList();
         }
 
         /// <summary>

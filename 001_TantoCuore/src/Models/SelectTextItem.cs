@@ -79,13 +79,9 @@ namespace TantoCuore.Models
 
         };
 
-        /// <summary>
-        /// The display name is spelled "Romatic" as it stands; anything matching on Name must use
-        /// that exact text.
-        /// </summary>
         public static SetDetails RomanticVacation = new SetDetails()
         {
-            Name = "Romatic Vacation",
+            Name = "Romantic Vacation",
             ShortName = "Vacation",
             StyleClass = "VacationSet",
             Order = 3,
