@@ -14,9 +14,9 @@ namespace TantoCuoreRandomizer.ValueResolvers
         {
             if(source.ExcludeAttackCards)
             {
-                return AttackOption.ExcludeAttackCards;
+                return AttackOption.None;
             }
-            return AttackOption.IncludeAttackCards;
+            return AttackOption.Any;
         }
     }
 }

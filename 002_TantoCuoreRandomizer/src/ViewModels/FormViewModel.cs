@@ -1,5 +1,4 @@
 using Prism.Navigation;
-using Prism.Services;
 using TantoCuoreRandomizer.Views;
 
 namespace TantoCuoreRandomizer.ViewModels

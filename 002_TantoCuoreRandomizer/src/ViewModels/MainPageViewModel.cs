@@ -10,7 +10,6 @@ using TantoCuore.Models;
 using TantoCuore.Repositories;
 using TantoCuoreRandomizer.Converters;
 using TantoCuoreRandomizer.Events;
-using TantoCuoreRandomizer.Models;
 using Xamarin.Forms;
 
 namespace TantoCuoreRandomizer.ViewModels
