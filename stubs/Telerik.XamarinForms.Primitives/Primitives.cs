@@ -70,22 +70,22 @@ namespace Telerik.XamarinForms.Primitives
         private static void OnPartChanged(BindableObject bindable, object oldValue, object newValue)
         {
             var expander = (RadExpander)bindable;
-            if (oldValue is ExpanderHeader oldHeader)
+            if (oldValue is View oldView)
             {
-                oldHeader.GestureRecognizers.Clear();
+                expander.Children.Remove(oldView);
             }
             if (newValue is ExpanderHeader header)
             {
                 header.GestureRecognizers.Add(new TapGestureRecognizer { Command = new Command(() => expander.IsExpanded = !expander.IsExpanded) });
+                expander.Children.Insert(0, header);
             }
-            expander.Children.Clear();
-            if (expander.Header != null)
+            else if (newValue is View content)
             {
-                expander.Children.Add(expander.Header);
+                expander.Children.Add(content);
             }
-            if (expander.Content != null && expander.IsExpanded)
+            if (expander.Content != null)
             {
-                expander.Children.Add(expander.Content);
+                expander.Content.IsVisible = expander.IsExpanded;
             }
         }
     }

@@ -37,8 +37,9 @@ namespace TantoCuoreRandomizer.ContentViews
 
         private static void OnCardChanged(BindableObject bindable, object oldValue, object newValue)
         {
-            // A null card leaves the previous card's style classes in place.
-            if (newValue is null)
+            // A null card, or a MISSING card that has no set, leaves the previous style classes
+            // in place.
+            if (newValue is null || ((BaseCard)newValue).Set is null)
             {
                 return;
             }

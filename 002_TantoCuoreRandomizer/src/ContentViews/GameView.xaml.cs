@@ -35,8 +35,7 @@ namespace TantoCuoreRandomizer.ContentViews
         private void LoadTown(TantoCuoreGame model)
         {
             // Each section is cleared before it is refilled, so binding a new game replaces the
-            // old cards instead of adding to them. Clearing Town also removes the "Rest of Town"
-            // title from the XAML, and it is not added back.
+            // old cards instead of adding to them. Section titles stand outside what is cleared.
             Town.Children.Clear();
             LoadChiefs(model.MaidChiefs);
             LoadMaids(model.GeneralMaids);
