@@ -72,11 +72,12 @@ namespace FormsHost
                 case "pick":
                     output = After<Picker>(label, picker =>
                     {
-                        if (!picker.Items.Contains(value))
+                        var index = picker.Items.IndexOf(value);
+                        if (index < 0)
                         {
                             throw new ArgumentException($"no item '{value}' in the picker after '{label}'");
                         }
-                        picker.SelectedIndex = picker.Items.IndexOf(value);
+                        picker.SelectedIndex = index;
                     });
                     break;
                 case "type":

@@ -31,14 +31,9 @@ namespace Telerik.XamarinForms.Primitives
     /// </summary>
     public class RadExpander : StackLayout
     {
-        public static readonly BindableProperty HeaderProperty =
-            BindableProperty.Create(nameof(Header), typeof(ExpanderHeader), typeof(RadExpander), null, propertyChanged: OnPartChanged);
-
-        public static readonly BindableProperty ContentProperty =
-            BindableProperty.Create(nameof(Content), typeof(View), typeof(RadExpander), null, propertyChanged: OnPartChanged);
-
-        public static readonly BindableProperty IsExpandedProperty =
-            BindableProperty.Create(nameof(IsExpanded), typeof(bool), typeof(RadExpander), false, propertyChanged: OnPartChanged);
+        private ExpanderHeader header;
+        private View content;
+        private bool isExpanded;
 
         public RadExpander()
         {
@@ -47,46 +42,41 @@ namespace Telerik.XamarinForms.Primitives
 
         public ExpanderHeader Header
         {
-            get => (ExpanderHeader)GetValue(HeaderProperty);
-            set => SetValue(HeaderProperty, value);
+            get => header;
+            set
+            {
+                header = value;
+                header.GestureRecognizers.Add(new TapGestureRecognizer { Command = new Command(() => IsExpanded = !IsExpanded) });
+                Children.Insert(0, header);
+            }
         }
 
         public View Content
         {
-            get => (View)GetValue(ContentProperty);
-            set => SetValue(ContentProperty, value);
+            get => content;
+            set
+            {
+                content = value;
+                content.IsVisible = isExpanded;
+                Children.Add(content);
+            }
         }
 
         public bool IsExpanded
         {
-            get => (bool)GetValue(IsExpandedProperty);
-            set => SetValue(IsExpandedProperty, value);
+            get => isExpanded;
+            set
+            {
+                isExpanded = value;
+                if (content != null)
+                {
+                    content.IsVisible = value;
+                }
+            }
         }
 
         public Color BorderColor { get; set; }
 
         public Thickness BorderThickness { get; set; }
-
-        private static void OnPartChanged(BindableObject bindable, object oldValue, object newValue)
-        {
-            var expander = (RadExpander)bindable;
-            if (oldValue is View oldView)
-            {
-                expander.Children.Remove(oldView);
-            }
-            if (newValue is ExpanderHeader header)
-            {
-                header.GestureRecognizers.Add(new TapGestureRecognizer { Command = new Command(() => expander.IsExpanded = !expander.IsExpanded) });
-                expander.Children.Insert(0, header);
-            }
-            else if (newValue is View content)
-            {
-                expander.Children.Add(content);
-            }
-            if (expander.Content != null)
-            {
-                expander.Content.IsVisible = expander.IsExpanded;
-            }
-        }
     }
 }
