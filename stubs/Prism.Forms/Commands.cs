@@ -4,20 +4,11 @@ using System.Windows.Input;
 
 namespace Prism.Commands
 {
-    public class DelegateCommand : ICommand
+    public class DelegateCommand : DelegateCommand<object>
     {
-        private readonly Action execute;
-
-        public DelegateCommand(Action executeMethod)
+        public DelegateCommand(Action executeMethod) : base(_ => executeMethod())
         {
-            execute = executeMethod;
         }
-
-        public event EventHandler CanExecuteChanged;
-
-        public bool CanExecute(object parameter) => true;
-
-        public void Execute(object parameter) => execute();
     }
 
     public class DelegateCommand<T> : ICommand

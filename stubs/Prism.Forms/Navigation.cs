@@ -67,31 +67,21 @@ namespace Prism.Navigation
             foreach (var name in uri.Split('/'))
             {
                 var next = container.CreatePage(name);
-                if (created.Count > 0 && created[created.Count - 1] is NavigationPage navigationPage)
+                if (created.Count > 0)
                 {
-                    await navigationPage.PushAsync(next);
-                }
-                else if (created.Count > 0 && created[created.Count - 1] is FlyoutPage flyoutPage)
-                {
-                    flyoutPage.Detail = next;
+                    await Place(created[created.Count - 1], next);
                 }
                 created.Add(next);
             }
 
-            Page left;
-            if (page is FlyoutPage flyout)
+            var holder = page is FlyoutPage ? page : page?.Parent as NavigationPage;
+            var left = holder is FlyoutPage flyout ? flyout.Detail : holder is NavigationPage navigation ? navigation.CurrentPage : Application.Current.MainPage;
+            if (holder != null)
             {
-                left = flyout.Detail;
-                flyout.Detail = created[0];
-            }
-            else if (page?.Parent is NavigationPage holder)
-            {
-                left = holder.CurrentPage;
-                await holder.PushAsync(created[0]);
+                await Place(holder, created[0]);
             }
             else
             {
-                left = Application.Current.MainPage;
                 Application.Current.MainPage = created[0];
             }
 
@@ -99,6 +89,21 @@ namespace Prism.Navigation
             foreach (var createdPage in created)
             {
                 ViewModelOf(createdPage)?.OnNavigatedTo(parameters);
+            }
+        }
+
+        /// <summary>
+        /// A NavigationPage pushes the next page; a FlyoutPage takes it as its Detail.
+        /// </summary>
+        private static async Task Place(Page holder, Page next)
+        {
+            if (holder is NavigationPage navigationPage)
+            {
+                await navigationPage.PushAsync(next);
+            }
+            else if (holder is FlyoutPage flyoutPage)
+            {
+                flyoutPage.Detail = next;
             }
         }
 
