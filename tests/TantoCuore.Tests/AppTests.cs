@@ -59,6 +59,11 @@ namespace TantoCuore.Tests
             Assert.Contains("Rest of Town\n", screen);
 
             Assert.Contains("Tanto Cuore Randomizer", host.Run("back"));
+
+            // Winter Romance alone without relationship leaves no random chief pair.
+            host = Phone("toggle Base Game", "toggle Expanding the House", "toggle Romantic Vacation", "toggle Oktoberfest", "toggle Exclude Relationship Cards");
+            Assert.Contains("Maid Chiefs\nGeneral Maids\n", host.Run("tap Build Town!"));
+            Assert.Null(ShownGame(host).MaidChiefs);
         }
 
         [Fact]

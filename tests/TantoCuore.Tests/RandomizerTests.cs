@@ -146,12 +146,16 @@ namespace TantoCuore.Tests
         }
 
         [Fact]
-        public void RandomChiefsNeverGiveWinterRomancesPairWhenRelationshipIsExcluded()
+        public void RandomChiefsNeverGiveWinterRomancesPairWhenRelationshipIsExcludedAndNoneWhenItIsTheOnlySet()
         {
             var sets = Games(s => { s.MaidChiefSet = "Random"; s.BaseGame = s.Expanding = s.Vacation = false; s.ExcludeRelationship = true; })
                 .Select(g => g.MaidChiefs.Set).ToList();
 
             Assert.All(sets, set => Assert.Same(TantoCuoreSet.Oktoberfest, set));
+
+            var game = Build(s => { s.MaidChiefSet = "Random"; s.BaseGame = s.Expanding = s.Vacation = s.Oktoberfest = false; s.ExcludeRelationship = true; });
+            Assert.Null(game.MaidChiefs);
+            Assert.Equal(10, game.GeneralMaids.Count);
         }
 
         [Fact]

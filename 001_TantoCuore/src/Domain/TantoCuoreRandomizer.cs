@@ -405,8 +405,10 @@ namespace TantoCuore.Domain
                     // excluded, so they cannot appear in a random pick.
                     availableMaidChiefSets.RemoveAll(m => m.Set == TantoCuoreSet.WinterRomance);
                 }
+                // Yields null when no chief set is left, as with Winter Romance alone and
+                // relationship mechanics excluded.
                 var maidChiefSetIndex = random.Next(availableMaidChiefSets.Count);
-                maidChiefSet = availableMaidChiefSets.ElementAt(maidChiefSetIndex);
+                maidChiefSet = availableMaidChiefSets.ElementAtOrDefault(maidChiefSetIndex);
             }
             else
             {
@@ -634,6 +636,7 @@ namespace TantoCuore.Domain
                     var sisterIndex = random.Next(crescentSisters.Count);
                     Maid sister = crescentSisters.ElementAt(sisterIndex);
                     AddGeneralMaid(sister);
+                    CrescentSistersCount++;
                     crescentSisters.Remove(sister);
                 }
             }

@@ -729,6 +729,7 @@ namespace TantoCuore.Repositories
                 PrivateMaid = false,
                 ChamberMaid = true,
                 SetIndex = 14,
+                EmploymentCost = 3,
                 VictoryPoints = true,
                 Love = 1
             });

@@ -156,12 +156,16 @@ namespace TantoCuoreRandomizer.ContentViews
         }
 
         /// <summary>
-        /// The chief set must not be null. It always adds exactly two cards, the chief first and
-        /// then the chambermaid chief.
+        /// A null chief set leaves the chief panel empty. Otherwise it adds exactly two cards, the
+        /// chief first and then the chambermaid chief.
         /// </summary>
         private void LoadChiefs(MaidChiefSet chiefs)
         {
             MaidChiefStack.Children.Clear();
+            if (chiefs == null)
+            {
+                return;
+            }
             CardView chiefView = new CardView()
             {
                 Card = chiefs.Chief,
