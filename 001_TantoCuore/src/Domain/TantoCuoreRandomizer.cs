@@ -533,7 +533,7 @@ namespace TantoCuore.Domain
             List<Maid> availableMaidsWithNeeds = new List<Maid>();
 
             //Find how many random needs there are left to fulfill
-            int randomNeedsFulfilled = Math.Max(MaidsChambermaidNeeded - MaidsChambermaidCount, 0) +
+            int randomNeedsRemaining = Math.Max(MaidsChambermaidNeeded - MaidsChambermaidCount, 0) +
                                         Math.Max(MaidsDrawNeeded - MaidsDrawCount, 0) +
                                         Math.Max(MaidsEmployNeeded - MaidsEmployCount, 0) +
                                         Math.Max(MaidsServingsNeeded - MaidsServingsCount, 0) +
@@ -580,7 +580,7 @@ namespace TantoCuore.Domain
             // Picks are narrowed to maids that fill an ability need only when the open slots are
             // no more than the unmet needs. In the example above, 2 needs against 2 slots forces
             // it. With more slots left, the pick stays open.
-            if (randomNeedsFulfilled >= generalMaidsRemaining)
+            if (randomNeedsRemaining >= generalMaidsRemaining)
             {
                 if (MaidsChambermaidNeeded > MaidsChambermaidCount)
                 {
