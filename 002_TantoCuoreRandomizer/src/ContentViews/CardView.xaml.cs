@@ -47,9 +47,9 @@ namespace TantoCuoreRandomizer.ContentViews
             string styleClass = ((BaseCard)newValue).Set.StyleClass;
             // One list replaces BaseSet on both the set-number and title labels, coloring them by
             // set.
-            List<string> @class = new List<string> { styleClass };
-            cardView.CardLeftSide.StyleClass = @class;
-            cardView.CardTitle.StyleClass = @class;
+            List<string> styleClasses = new List<string> { styleClass };
+            cardView.CardLeftSide.StyleClass = styleClasses;
+            cardView.CardTitle.StyleClass = styleClasses;
         }
     }
 }

@@ -27,11 +27,11 @@ namespace TantoCuoreRandomizer.Views
             {
                 // Clearing first keeps only the newest setup on the page.
                 GameContent.Children.Clear();
-                var tv = new GameView()
+                var gameView = new GameView()
                 {
                     Game = model
                 };
-                GameContent.Children.Add(tv);
+                GameContent.Children.Add(gameView);
             }
         }
     }
